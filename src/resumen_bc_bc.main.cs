@@ -30,7 +30,7 @@ namespace GeneXus.Programs
                , new Object[] {}
                , new Object[] {}
                , new Object[] {}
-               , new Object[] {BC000219_A138RDASerie, BC000219_A139RDANroDesde}
+               , new Object[] {BC000219_A138RDASerie, BC000219_A139RDANroDesde, BC000219_A140RDANroHasta}
                , new Object[] {BC000220_A131RepCantDocsUtil, BC000220_A132RepCantDocsMay_topeUI, BC000220_A133RepCantDocsAnulados, BC000220_A134RepCantDocsEmi}
                , new Object[] {}
                , new Object[] {}
@@ -48,7 +48,7 @@ namespace GeneXus.Programs
                , new Object[] {}
                , new Object[] {}
                , new Object[] {}
-               , new Object[] {BC000237_A135RDUSerie, BC000237_A136RDUNroDesde}
+               , new Object[] {BC000237_A135RDUSerie, BC000237_A136RDUNroDesde, BC000237_A137RDUNroHasta}
             }
          );
       }
@@ -79,13 +79,13 @@ namespace GeneXus.Programs
          ScanKeyStart0214( ) ;
          while ( RcdFound14 != 0 )
          {
-            getByPrimaryKey0214( ) ;
+            ZM0214( -6) ;
             SdtResumen_BC_TipoComp obj14 = new SdtResumen_BC_TipoComp();
             VarsToRow14( obj14) ;
             ScanKeyStart0215( ) ;
             while ( RcdFound15 != 0 )
             {
-               getByPrimaryKey0215( ) ;
+               ZM0215( -7) ;
                obj14.gxTpr_Montos.Add(new SdtResumen_BC_TipoComp_Montos());
                VarsToRow15( obj14.gxTpr_Montos.Item(obj14.gxTpr_Montos.Count)) ;
                ScanKeyNext0215( ) ;
@@ -94,7 +94,7 @@ namespace GeneXus.Programs
             ScanKeyStart0216( ) ;
             while ( RcdFound16 != 0 )
             {
-               getByPrimaryKey0216( ) ;
+               ZM0216( -8) ;
                obj14.gxTpr_Rangoutil.Add(new SdtResumen_BC_TipoComp_RangoUtil());
                VarsToRow16( obj14.gxTpr_Rangoutil.Item(obj14.gxTpr_Rangoutil.Count)) ;
                ScanKeyNext0216( ) ;
@@ -103,7 +103,7 @@ namespace GeneXus.Programs
             ScanKeyStart0217( ) ;
             while ( RcdFound17 != 0 )
             {
-               getByPrimaryKey0217( ) ;
+               Z140RDANroHasta = A140RDANroHasta;
                obj14.gxTpr_Rangoanul.Add(new SdtResumen_BC_TipoComp_RangoAnul());
                VarsToRow17( obj14.gxTpr_Rangoanul.Item(obj14.gxTpr_Rangoanul.Count)) ;
                ScanKeyNext0217( ) ;
@@ -570,6 +570,7 @@ namespace GeneXus.Programs
             RcdFound16 = 1;
             A135RDUSerie = BC000237_A135RDUSerie[0];
             A136RDUNroDesde = BC000237_A136RDUNroDesde[0];
+            A137RDUNroHasta = BC000237_A137RDUNroHasta[0];
          }
       }
 
@@ -763,6 +764,7 @@ namespace GeneXus.Programs
             RcdFound17 = 1;
             A138RDASerie = BC000219_A138RDASerie[0];
             A139RDANroDesde = BC000219_A139RDANroDesde[0];
+            A140RDANroHasta = BC000219_A140RDANroHasta[0];
          }
       }
 
@@ -965,6 +967,7 @@ namespace GeneXus.Programs
       protected int[] BC000211_A235RepCantidadComprobantes = new int[1] ;
       protected string[] BC000219_A138RDASerie = new string[1] {""} ;
       protected int[] BC000219_A139RDANroDesde = new int[1] ;
+      protected int[] BC000219_A140RDANroHasta = new int[1] ;
       protected int[] BC000220_A131RepCantDocsUtil = new int[1] ;
       protected int[] BC000220_A132RepCantDocsMay_topeUI = new int[1] ;
       protected int[] BC000220_A133RepCantDocsAnulados = new int[1] ;
@@ -1009,6 +1012,7 @@ namespace GeneXus.Programs
       protected int[] BC000232_A137RDUNroHasta = new int[1] ;
       protected string[] BC000237_A135RDUSerie = new string[1] {""} ;
       protected int[] BC000237_A136RDUNroDesde = new int[1] ;
+      protected int[] BC000237_A137RDUNroHasta = new int[1] ;
    }
 
    public class resumen_bc_bc__default : IDataStoreHelper
@@ -1047,7 +1051,7 @@ namespace GeneXus.Programs
             , "INSERT INTO ResumenTipoCompRangoAnul(" + TipoCompKeys + ", RDASerie, RDANroDesde, RDANroHasta) VALUES(?, ?, ?, ?, ?, ?, ?, ?)"
             , "UPDATE ResumenTipoCompRangoAnul SET RDANroHasta=?" + RangoAnul
             , "DELETE FROM ResumenTipoCompRangoAnul" + RangoAnul
-            , "SELECT RDASerie, RDANroDesde FROM ResumenTipoCompRangoAnul" + TipoComp + " ORDER BY RDASerie, RDANroDesde"
+            , "SELECT RDASerie, RDANroDesde, RDANroHasta FROM ResumenTipoCompRangoAnul" + TipoComp + " ORDER BY RDASerie, RDANroDesde"
             , tipoComp
             , tipoComp
             , "INSERT INTO ResumenTipoComp(" + TipoCompKeys + ", " + DocsCols + ") VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?)"
@@ -1065,7 +1069,7 @@ namespace GeneXus.Programs
             , "INSERT INTO ResumenTipoCompRangoUtil(" + TipoCompKeys + ", RDUSerie, RDUNroDesde, RDUNroHasta) VALUES(?, ?, ?, ?, ?, ?, ?, ?)"
             , "UPDATE ResumenTipoCompRangoUtil SET RDUNroHasta=?" + RangoUtil
             , "DELETE FROM ResumenTipoCompRangoUtil" + RangoUtil
-            , "SELECT RDUSerie, RDUNroDesde FROM ResumenTipoCompRangoUtil" + TipoComp + " ORDER BY RDUSerie, RDUNroDesde"
+            , "SELECT RDUSerie, RDUNroDesde, RDUNroHasta FROM ResumenTipoCompRangoUtil" + TipoComp + " ORDER BY RDUSerie, RDUNroDesde"
          };
       }
    }
