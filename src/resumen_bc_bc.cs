@@ -15,7 +15,7 @@ namespace GeneXus.Programs
    {
       protected void GetKey0215( )
       {
-         /* Using cursor BC00027 */
+         /* Using cursor BC000227 */
          pr_default.execute(25, new Object[] {A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A115RepFecha, A116RepCodSuc});
          if ( (pr_default.getStatus(25) != 101) )
          {
@@ -136,7 +136,7 @@ namespace GeneXus.Programs
                   BeforeInsert0215( ) ;
                   if ( AnyError == 0 )
                   {
-                     /* Using cursor BC00028 */
+                     /* Using cursor BC000228 */
                      pr_default.execute(26, new Object[] {A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A115RepFecha, A116RepCodSuc, A117RepTotMntNoGrv, A118RepTotMntExpyAsim, A119RepTotMntImpPerc, A120RepTotMntIVAenSusp, A121RepTotMntIVATasaMin, A122RepTotMntIVATasaBas, A123RepTotMntIVAOtra, A124RepMntIVATasaMin, A125RepMntIVATasaBas, A126RepMntIVAOtra, A127RepIVATasaMin, A128RepIVATasaBas, A129RepTotMntTotal, A130RepTotMntRetenido, A434RepTotMntCredFisc});
                      pr_default.close(26);
                      dsDefault.SmartCacheProvider.SetUpdated("ResumenTipoCompMontos");
@@ -186,7 +186,7 @@ namespace GeneXus.Programs
                   BeforeUpdate0215( ) ;
                   if ( AnyError == 0 )
                   {
-                     /* Using cursor BC00029 */
+                     /* Using cursor BC000229 */
                      pr_default.execute(27, new Object[] {A117RepTotMntNoGrv, A118RepTotMntExpyAsim, A119RepTotMntImpPerc, A120RepTotMntIVAenSusp, A121RepTotMntIVATasaMin, A122RepTotMntIVATasaBas, A123RepTotMntIVAOtra, A124RepMntIVATasaMin, A125RepMntIVATasaBas, A126RepMntIVAOtra, A127RepIVATasaMin, A128RepIVATasaBas, A129RepTotMntTotal, A130RepTotMntRetenido, A434RepTotMntCredFisc, A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A115RepFecha, A116RepCodSuc});
                      pr_default.close(27);
                      dsDefault.SmartCacheProvider.SetUpdated("ResumenTipoCompMontos");
@@ -238,7 +238,7 @@ namespace GeneXus.Programs
                if ( AnyError == 0 )
                {
                   /* No cascading delete specified. */
-                  /* Using cursor BC000211 */
+                  /* Using cursor BC000230 */
                   pr_default.execute(28, new Object[] {A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A115RepFecha, A116RepCodSuc});
                   pr_default.close(28);
                   dsDefault.SmartCacheProvider.SetUpdated("ResumenTipoCompMontos");
@@ -470,7 +470,7 @@ namespace GeneXus.Programs
 
       protected void GetKey0216( )
       {
-         /* Using cursor BC000214 */
+         /* Using cursor BC000233 */
          pr_default.execute(31, new Object[] {A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A135RDUSerie, A136RDUNroDesde});
          if ( (pr_default.getStatus(31) != 101) )
          {
@@ -568,7 +568,7 @@ namespace GeneXus.Programs
                   BeforeInsert0216( ) ;
                   if ( AnyError == 0 )
                   {
-                     /* Using cursor BC000215 */
+                     /* Using cursor BC000234 */
                      pr_default.execute(32, new Object[] {A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A135RDUSerie, A136RDUNroDesde, A137RDUNroHasta});
                      pr_default.close(32);
                      dsDefault.SmartCacheProvider.SetUpdated("ResumenTipoCompRangoUtil");
@@ -618,7 +618,7 @@ namespace GeneXus.Programs
                   BeforeUpdate0216( ) ;
                   if ( AnyError == 0 )
                   {
-                     /* Using cursor BC000216 */
+                     /* Using cursor BC000235 */
                      pr_default.execute(33, new Object[] {A137RDUNroHasta, A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A135RDUSerie, A136RDUNroDesde});
                      pr_default.close(33);
                      dsDefault.SmartCacheProvider.SetUpdated("ResumenTipoCompRangoUtil");
@@ -670,7 +670,7 @@ namespace GeneXus.Programs
                if ( AnyError == 0 )
                {
                   /* No cascading delete specified. */
-                  /* Using cursor BC000217 */
+                  /* Using cursor BC000236 */
                   pr_default.execute(34, new Object[] {A1EmpresaId, A111RepRUCEmisor, A112RepFechaResumen, A113RepSecEnvio, A114RepTpoCmp, A135RDUSerie, A136RDUNroDesde});
                   pr_default.close(34);
                   dsDefault.SmartCacheProvider.SetUpdated("ResumenTipoCompRangoUtil");
