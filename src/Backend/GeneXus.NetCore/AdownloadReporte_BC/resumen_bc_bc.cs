@@ -289,7 +289,7 @@ namespace GeneXus.Programs
 		protected void ProcessNestedLevel0215( )
 		{
 			nGXsfl_15_idx = 0;
-			while ( nGXsfl_15_idx < ((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Montos.Count )
+			while ( nGXsfl_15_idx < bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Montos.Count )
 			{
 				ReadRow0215( ) ;
 				if ( String.IsNullOrEmpty(StringUtil.RTrim( Gx_mode)) )
@@ -328,13 +328,13 @@ namespace GeneXus.Programs
 						}
 					}
 				}
-				KeyVarsToRow15( ((SdtResumen_BC_TipoComp_Montos)((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Montos.Item(nGXsfl_15_idx)) ) ;
+				KeyVarsToRow15( bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Montos.Item(nGXsfl_15_idx) ) ;
 			}
 			if ( AnyError == 0 )
 			{
 				/* Batch update SDT rows */
 				nGXsfl_15_idx = 0;
-				while ( nGXsfl_15_idx < ((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Montos.Count )
+				while ( nGXsfl_15_idx < bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Montos.Count )
 				{
 					ReadRow0215( ) ;
 					if ( String.IsNullOrEmpty(StringUtil.RTrim( Gx_mode)) )
@@ -350,14 +350,14 @@ namespace GeneXus.Programs
 					}
 					if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
 					{
-						((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Montos.RemoveElement(nGXsfl_15_idx);
+						bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Montos.RemoveElement(nGXsfl_15_idx);
 						nGXsfl_15_idx = (short)(nGXsfl_15_idx-1);
 					}
 					else
 					{
 						Gx_mode = "UPD";
 						getByPrimaryKey0215( ) ;
-						VarsToRow15( ((SdtResumen_BC_TipoComp_Montos)((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Montos.Item(nGXsfl_15_idx)) ) ;
+						VarsToRow15( bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Montos.Item(nGXsfl_15_idx) ) ;
 					}
 				}
 			}
@@ -373,7 +373,7 @@ namespace GeneXus.Programs
 		protected void ProcessNestedLevel0216( )
 		{
 			nGXsfl_16_idx = 0;
-			while ( nGXsfl_16_idx < ((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoutil.Count )
+			while ( nGXsfl_16_idx < bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoutil.Count )
 			{
 				ReadRow0216( ) ;
 				if ( String.IsNullOrEmpty(StringUtil.RTrim( Gx_mode)) )
@@ -412,13 +412,13 @@ namespace GeneXus.Programs
 						}
 					}
 				}
-				KeyVarsToRow16( ((SdtResumen_BC_TipoComp_RangoUtil)((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoutil.Item(nGXsfl_16_idx)) ) ;
+				KeyVarsToRow16( bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoutil.Item(nGXsfl_16_idx) ) ;
 			}
 			if ( AnyError == 0 )
 			{
 				/* Batch update SDT rows */
 				nGXsfl_16_idx = 0;
-				while ( nGXsfl_16_idx < ((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoutil.Count )
+				while ( nGXsfl_16_idx < bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoutil.Count )
 				{
 					ReadRow0216( ) ;
 					if ( String.IsNullOrEmpty(StringUtil.RTrim( Gx_mode)) )
@@ -434,14 +434,14 @@ namespace GeneXus.Programs
 					}
 					if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
 					{
-						((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoutil.RemoveElement(nGXsfl_16_idx);
+						bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoutil.RemoveElement(nGXsfl_16_idx);
 						nGXsfl_16_idx = (short)(nGXsfl_16_idx-1);
 					}
 					else
 					{
 						Gx_mode = "UPD";
 						getByPrimaryKey0216( ) ;
-						VarsToRow16( ((SdtResumen_BC_TipoComp_RangoUtil)((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoutil.Item(nGXsfl_16_idx)) ) ;
+						VarsToRow16( bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoutil.Item(nGXsfl_16_idx) ) ;
 					}
 				}
 			}
@@ -457,7 +457,7 @@ namespace GeneXus.Programs
 		protected void ProcessNestedLevel0217( )
 		{
 			nGXsfl_17_idx = 0;
-			while ( nGXsfl_17_idx < ((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoanul.Count )
+			while ( nGXsfl_17_idx < bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoanul.Count )
 			{
 				ReadRow0217( ) ;
 				if ( String.IsNullOrEmpty(StringUtil.RTrim( Gx_mode)) )
@@ -496,13 +496,13 @@ namespace GeneXus.Programs
 						}
 					}
 				}
-				KeyVarsToRow17( ((SdtResumen_BC_TipoComp_RangoAnul)((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoanul.Item(nGXsfl_17_idx)) ) ;
+				KeyVarsToRow17( bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoanul.Item(nGXsfl_17_idx) ) ;
 			}
 			if ( AnyError == 0 )
 			{
 				/* Batch update SDT rows */
 				nGXsfl_17_idx = 0;
-				while ( nGXsfl_17_idx < ((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoanul.Count )
+				while ( nGXsfl_17_idx < bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoanul.Count )
 				{
 					ReadRow0217( ) ;
 					if ( String.IsNullOrEmpty(StringUtil.RTrim( Gx_mode)) )
@@ -518,14 +518,14 @@ namespace GeneXus.Programs
 					}
 					if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
 					{
-						((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoanul.RemoveElement(nGXsfl_17_idx);
+						bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoanul.RemoveElement(nGXsfl_17_idx);
 						nGXsfl_17_idx = (short)(nGXsfl_17_idx-1);
 					}
 					else
 					{
 						Gx_mode = "UPD";
 						getByPrimaryKey0217( ) ;
-						VarsToRow17( ((SdtResumen_BC_TipoComp_RangoAnul)((SdtResumen_BC_TipoComp)bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx)).gxTpr_Rangoanul.Item(nGXsfl_17_idx)) ) ;
+						VarsToRow17( bcResumen_BC.gxTpr_Tipocomp.Item(nGXsfl_14_idx).gxTpr_Rangoanul.Item(nGXsfl_17_idx) ) ;
 					}
 				}
 			}
